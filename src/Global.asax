@@ -1,0 +1,1 @@
+<%@ Application Inherits="ModelBinding1.MvcApplication" %>
